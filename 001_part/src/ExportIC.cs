@@ -69,7 +69,7 @@ p.shipment_num = " + shipmentNum.ToString(System.Globalization.CultureInfo.Invar
                 @"
 select 
 h.office, l.loc_name, p.prod_num, d.style, sum(d.total_qty) as ship_qty, 
-sum(d.rangeto) as ship_ctn, v.vessl_desc, s.voyage, d.pbol_num, 
+sum(d.rangeto - d.rangefrom + 1) as ship_ctn, v.vessl_desc, s.voyage, d.pbol_num, 
 d.pcomm_inv, s.shpdate
 from 
 cs_shipment s, cs_packinglist p, cs_packinglistdetails d, 

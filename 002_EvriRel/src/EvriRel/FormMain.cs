@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ExportLoadingDetail;
 using ExportIC;
 using RFQReport;
 using NotApproveShipmentList;
@@ -19,7 +18,7 @@ namespace EvriRel
 
         private void exportLoadingDetailToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ExportLoadingDetail.FormMain frm = new ExportLoadingDetail.FormMain();
+            ExportLoadingDetailByInvByBL.FormMain frm = new ExportLoadingDetailByInvByBL.FormMain();
             frm.MdiParent = this;
             frm.Show();
         }

@@ -1,6 +1,5 @@
 using System;
-using Excel = Microsoft.Office.Interop.Excel;
-using CommonLogic = Common.Logic;
+using CommonLogic = Common.Common;
 using System.Data;
 
 
