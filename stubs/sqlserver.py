@@ -115,13 +115,13 @@ def rpc(data):
 
 class Tds(socketserver.BaseRequestHandler):
     def read(self):
-        kind, data = None, b""
+        """Reads one message: its packet type and the data of its packets."""
+        data = b""
         while True:
             head = self.recv(8)
-            kind, status, length = head[0], head[1], struct.unpack(">H", head[2:4])[0]
-            data += self.recv(length - 8)
-            if status & 1:
-                return kind, data
+            data += self.recv(struct.unpack(">H", head[2:4])[0] - 8)
+            if head[1] & 1:
+                return head[0], data
 
     def recv(self, n):
         buf = b""
@@ -141,15 +141,15 @@ class Tds(socketserver.BaseRequestHandler):
     def handle(self):
         try:
             while True:
-                kind, data = self.read()
-                if kind == 0x12:                           # PRELOGIN: VERSION, ENCRYPTION not supported
+                packet, data = self.read()
+                if packet == 0x12:                           # PRELOGIN: VERSION, ENCRYPTION not supported
                     self.send(b"\x00\x00\x0b\x00\x06\x01\x00\x11\x00\x01\xff" + b"\x0f\x00\x07\xd0\x00\x00" + b"\x02")
-                elif kind == 0x10:                         # LOGIN7: the default collation, LOGINACK for TDS 7.4
+                elif packet == 0x10:                         # LOGIN7: the default collation, LOGINACK for TDS 7.4
                     ack = b"\x01\x74\x00\x00\x04" + b_varchar("standin") + b"\x0f\x00\x07\xd0"
                     self.send(b"\xe3\x08\x00\x07\x05" + COLLATION + b"\x00" + struct.pack("<BH", 0xAD, len(ack)) + ack + done(0))
-                elif kind == 0x01:                         # SQLBatch
+                elif packet == 0x01:                         # SQLBatch
                     self.send(result(data[struct.unpack_from("<I", data)[0]:].decode("utf-16-le")))
-                elif kind == 0x03:                         # RPC
+                elif packet == 0x03:                         # RPC
                     self.send(rpc(data))
         except EOFError:
             pass
