@@ -15,6 +15,7 @@ namespace ExportIC
 
         private string ConnectString=System.Configuration.ConfigurationSettings.AppSettings["ConnectString"];
         private bool WorkWithVPN=bool.Parse(System.Configuration.ConfigurationSettings.AppSettings["WorkWithVPN"]);
+        private string OpenDataSource=System.Configuration.ConfigurationSettings.AppSettings["OpenDataSource"];
     
         public FormMain()
         {
@@ -23,9 +24,9 @@ namespace ExportIC
             //Credentials
             System.Net.NetworkCredential myCred = new System.Net.NetworkCredential();
 
-            myCred.UserName=@"exportuser";
-            myCred.Password=@"<password>";
-            myCred.Domain=@"PELROVEX_NJ";
+            myCred.UserName=System.Configuration.ConfigurationSettings.AppSettings["ServiceUserName"];
+            myCred.Password=System.Configuration.ConfigurationSettings.AppSettings["ServicePassword"];
+            myCred.Domain=System.Configuration.ConfigurationSettings.AppSettings["ServiceDomain"];
 
             service.Credentials = myCred;
         }
@@ -49,7 +50,7 @@ h.office, d.pbol_num,
 d.pcomm_inv
 from 
 cs_packinglist p, cs_packinglistdetails d, 
-OPENDATASOURCE('SQLOLEDB', 'Data Source=sqlhost.example;User ID=sa;Password=<password>').[dataPROD].[dbo].[zzcordrh] h
+OPENDATASOURCE('SQLOLEDB', '" + OpenDataSource + @"').[dataPROD].[dbo].[zzcordrh] h
 where 
 p.pack_num = d.pack_num and p.prod_num = h.prod_num and 
 p.shipment_num = " + shipmentNum.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -72,14 +73,14 @@ h.office, l.loc_name, p.prod_num, d.style, sum(d.total_qty) as ship_qty,
 sum(d.rangeto - d.rangefrom + 1) as ship_ctn, v.vessl_desc, s.voyage, d.pbol_num, 
 d.pcomm_inv, s.shpdate
 from 
-cs_shipment s, cs_packinglist p, cs_packinglistdetails d, 
-OPENDATASOURCE('SQLOLEDB', 'Data Source=sqlhost.example;User ID=sa;Password=<password>').[dataPROD].[dbo].[zzcordrh] h, 
-OPENDATASOURCE('SQLOLEDB', 'Data Source=sqlhost.example;User ID=sa;Password=<password>').[dataprod].[dbo].[zzxlocar] l,
-OPENDATASOURCE('SQLOLEDB', 'Data Source=sqlhost.example;User ID=sa;Password=<password>').[dataprod].[dbo].[zzmvessl] v
+cs_packinglist p, cs_packinglistdetails d, 
+OPENDATASOURCE('SQLOLEDB', '" + OpenDataSource + @"').[dataPROD].[dbo].[zzcordrh] h left join 
+OPENDATASOURCE('SQLOLEDB', '" + OpenDataSource + @"').[dataprod].[dbo].[zzxlocar] l on h.office = l.location, 
+cs_shipment s left join 
+OPENDATASOURCE('SQLOLEDB', '" + OpenDataSource + @"').[dataprod].[dbo].[zzmvessl] v on v.vessl_code = s.vessl_code
 where 
 s.shipment_num = p.shipment_num and p.pack_num = d.pack_num and 
-p.prod_num = h.prod_num and h.office = l.location and 
-v.vessl_code = s.vessl_code and s.shipment_num = " + shipmentNum.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
+p.prod_num = h.prod_num and s.shipment_num = " + shipmentNum.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
 group by 
 h.office, l.loc_name, p.prod_num, d.style, v.vessl_desc, s.voyage, 
 d.pbol_num, d.pcomm_inv, s.shpdate";
@@ -136,7 +137,7 @@ d.pbol_num, d.pcomm_inv, s.shpdate";
             myWorksheet.Application.ActiveWindow.DisplayGridlines =false;
             
             //Values
-            System.Data.DataRow[] drs=dtDetail.Select(" office = '"+Maker.Replace("'","''")+"' and pbol_num = '"+BLNum.Replace("'","''")+"' and pcomm_inv = '"+InvoiceNum.Replace("'","''")+"' ","prod_num");
+            System.Data.DataRow[] drs=dtDetail.Select(" IsNull(office,'') = '"+Maker.Replace("'","''")+"' and IsNull(pbol_num,'') = '"+BLNum.Replace("'","''")+"' and IsNull(pcomm_inv,'') = '"+InvoiceNum.Replace("'","''")+"' ","prod_num");
             Excel.Range rng;
 
             //Width

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Reflection;
 using Xunit;
 
@@ -29,6 +30,21 @@ namespace EvriRel.Tests
             Assert.Equal(new[] { "SHIPPER", "NINGBO GARMENT FACTORY" }, sheet[3]);
             Assert.Equal(new[] { "", "P5003", "ST300", "8.00", "4" }, sheet[8]);
             Assert.Equal(new[] { "INVOICE NBR", "", "INV-02" }, sheet[15]);
+        }
+
+        [Fact]
+        public void LinesWithoutAMakersLocationOrAnInvoiceStillGetTheirCertificate()
+        {
+            var form = Ui.Open("exportICToolStripMenuItem_Click");
+
+            Assert.Equal("Export Successfully", Ui.Click(form, "btnExport", "textBoxShipment", "1004"));
+
+            var sheets = Ui.Sheets().OrderBy(sheet => sheet[8][1]).ToArray();
+            Assert.Equal(2, sheets.Length);
+            Assert.Equal(new[] { "SHIPPER", "" }, sheets[0][3]);
+            Assert.Equal(new[] { "", "P5005", "ST300", "4.00", "2" }, sheets[0][8]);
+            Assert.Equal(new[] { "SHIPPER", "SHANGHAI KNITTING CO." }, sheets[1][3]);
+            Assert.Equal(new[] { "", "P5006", "ST100", "6.00", "3" }, sheets[1][8]);
         }
 
         [Fact]

@@ -28,6 +28,15 @@ namespace EvriRel.Tests
         }
 
         [Fact]
+        public void LinesWithoutAnInvoiceOrBLGetTheirSheet()
+        {
+            var form = Ui.Open("exportLoadingDetailToolStripMenuItem_Click");
+
+            Assert.Equal("Export Successfully", Ui.Click(form, "btnExport", "textBoxShipment", "1004"));
+            Assert.Contains(Ui.Sheets(), sheet => sheet[1][1] == "P5006");
+        }
+
+        [Fact]
         public void EmptyShipmentDoesNothing()
         {
             var form = Ui.Open("exportLoadingDetailByInvByBLToolStripMenuItem_Click");

@@ -73,8 +73,8 @@ s.shipment_num = @shipmentNum";
                 Excel._Worksheet myWorksheet = mySheets[i + 1] as Excel._Worksheet;
 
                 ExportSheet(myWorksheet, dtInvBL.Rows[i],
-                    dtDetail.Select("pcomm_inv = '" + dtInvBL.Rows[i]["pcomm_inv"].ToString().Trim() +
-                    "' and pbol_num = '" + dtInvBL.Rows[i]["pbol_num"].ToString().Trim() + "'", "location, prod_num, style, color, label, dmpk"));
+                    dtDetail.Select("IsNull(pcomm_inv,'') = '" + dtInvBL.Rows[i]["pcomm_inv"].ToString().Trim() +
+                    "' and IsNull(pbol_num,'') = '" + dtInvBL.Rows[i]["pbol_num"].ToString().Trim() + "'", "location, prod_num, style, color, label, dmpk"));
 
             }
             #endregion
