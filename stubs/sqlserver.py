@@ -15,7 +15,7 @@ from xml.sax.saxutils import escape
 HERE = os.path.dirname(os.path.abspath(__file__))
 sqlite3.register_converter("datetime", lambda b: datetime.datetime.fromisoformat(b.decode()))
 db = sqlite3.connect(":memory:", detect_types=sqlite3.PARSE_DECLTYPES, check_same_thread=False)
-for name in (os.path.join(HERE, "..", "002_EvriRel", "src", "EvriRel", "schema.sql"), os.path.join(HERE, "sample.sql")):
+for name in (os.path.join(HERE, "..", "src", "EvriRel", "schema.sql"), os.path.join(HERE, "sample.sql")):
     with open(name) as f:
         db.executescript(f.read())
 lock = threading.Lock()
