@@ -53,8 +53,7 @@ s.shipment_num = @shipmentNum";
             Excel.Workbook myWorkbook = myWorkbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
             Excel.Sheets mySheets = myWorkbook.Worksheets;
 
-            DataView dv = dtDetail.DefaultView;
-            DataTable dtInvBL = dv.ToTable(true, new string[] { "pcomm_inv", "pbol_num" });
+            DataTable dtInvBL = dtDetail.DefaultView.ToTable(true, new string[] { "pcomm_inv", "pbol_num" });
 
 
             #region 增加Worksheet
@@ -232,8 +231,7 @@ s.shipment_num = @shipmentNum";
 
         private bool CheckString(string s)
         {
-            char[] cc = s.ToCharArray();
-            foreach (char c in cc)
+            foreach (char c in s)
             {
                 if ((int)c >= 97 && (int)c <= 122 || (int)c >= 65 && (int)c <= 90 || (int)c >= 48 && (int)c <= 57) { }
                 else

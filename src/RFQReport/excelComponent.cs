@@ -1,5 +1,4 @@
 using System;
-using CommonLogic = Common.Common;
 using System.Data;
 
 
